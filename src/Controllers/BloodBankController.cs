@@ -42,6 +42,7 @@ namespace BootstrapPractice.Controllers
 
         public ActionResult AddDonor(Donor donor)
         {
+            repo.AddDonor(donor);
             return RedirectToAction("ShowAllDonors");
         }
 
