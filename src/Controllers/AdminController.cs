@@ -14,6 +14,11 @@ namespace BootstrapPractice.Controllers
             repo = bank;
         }
        
+        public ActionResult ShowUsers()
+        {
+            return View(repo.ShowUsers());
+        }
+
         public ActionResult DeleteUser(int id)
         {
             repo.DeleteUser(id);

@@ -5,6 +5,9 @@ namespace BootstrapPractice.Models
     using System.Web.Mvc;
     using System.Web.Security;
 
+    [MetadataType(typeof(UserMetaData))]
+    public partial class User { }
+
     public class UserMetaData
     {
         public int id { get; set; }
