@@ -1,5 +1,5 @@
 #!/bin/bash
-# ./start.sh [folder] [port]: builds and serves the site (src, 8080); another folder gets a fresh copy.
+# ./start.sh [folder] [port]: serves the site (src, 8080); another folder gets a fresh copy.
 set -e
 cd "$(dirname "$0")"
 dotnet build src -v q

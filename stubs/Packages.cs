@@ -1,5 +1,4 @@
-// Stand-ins for WebActivatorEx and Ninject.Web.Common, which no registry here serves. The HTTP
-// modules do nothing, as no binding is scoped to a request or injected into the application.
+// Stand-ins for WebActivatorEx and Ninject.Web.Common, which no registry here serves.
 using System;
 using System.Reflection;
 using System.Web;
@@ -15,7 +14,6 @@ namespace WebActivatorEx
 
         public PreApplicationStartMethodAttribute(Type type, string methodName) => method = type.GetMethod(methodName);
 
-        // Runs before Application_Start.
         public static void Run()
         {
             foreach (var a in Assembly.GetExecutingAssembly().GetCustomAttributes<PreApplicationStartMethodAttribute>())

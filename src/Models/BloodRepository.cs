@@ -6,7 +6,6 @@ using Newtonsoft.Json.Linq;
 
 namespace BootstrapPractice.Models
 {
-    // SQL on the context's connection: no Entity Framework provider serves SQLite.
     public class BloodRepository : IBloodBank
     {
         public void addUser(User user) => Save(user);
@@ -44,7 +43,7 @@ namespace BootstrapPractice.Models
 
         private static List<T> Select<T>(string where, params object[] values) => Run<T>("SELECT * FROM " + typeof(T).Name + " WHERE " + where, values);
 
-        // Inserts or replaces the item's row (an id of 0 gets a new one); columns as in the entity.
+        // An id of 0 gets a new row; columns as in the entity.
         private static void Save<T>(T item)
         {
             var values = typeof(T).GetProperties().Select(p => p.GetValue(item)).Select(v => Equals(v, 0) ? null : v).ToArray();

@@ -12,7 +12,7 @@ namespace BootstrapPractice.Models
         public string role { get; set; }
     }
 
-    public partial class Donor
+    public class Donor
     {
         public int id { get; set; }
         public string name { get; set; }
@@ -22,7 +22,7 @@ namespace BootstrapPractice.Models
         public string country { get; set; }
     }
 
-    public partial class DonationAppointment
+    public class DonationAppointment
     {
         public int id { get; set; }
         public string donorEmail { get; set; }
