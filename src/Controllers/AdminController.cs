@@ -19,6 +19,7 @@ namespace BootstrapPractice.Controllers
             return View(repo.ShowUsers());
         }
 
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult DeleteUser(int id)
         {
             repo.DeleteUser(id);
@@ -27,7 +28,7 @@ namespace BootstrapPractice.Controllers
 
         public ActionResult AddAdmin(string role)
         {
-            ViewBag.role = "Admin";
+            TempData["role"] = "Admin";
             return RedirectToAction("SignUp","User");
         }
         
